@@ -690,10 +690,10 @@ namespace InstallTools
             bool isSuccess = true;
             foreach (string file in FileCopyHelper.openFilePaths)
             {
-                // The part is the text before the first backslash of each entry. Only entries of
-                // selected parts must exist under FileCopyHelper.srcFilePath, and the first
-                // missing file stops the scan.
-                string csName = file.Substring(0, file.IndexOf("\\"));
+                // The part is the text between the first and the second backslash of each entry,
+                // "S" for "\S\bin\...". Only entries of selected parts must exist under
+                // FileCopyHelper.srcFilePath, and the first missing file stops the scan.
+                string csName = file.Substring(1, file.IndexOf("\\", 1) - 1);
                 if (selectFiles.Contains(csName))
                 {
                     if (!File.Exists(FileCopyHelper.srcFilePath + file))

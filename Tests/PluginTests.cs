@@ -1,0 +1,109 @@
+extern alias Oculus;
+extern alias SteamVR;
+
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+using OculusGlasses = Oculus::PelroTra.Pelrotra_Glasses;
+using SteamVRGlasses = SteamVR::PelroTra.Pelrotra_Glasses;
+
+namespace Tests
+{
+    /// <summary>
+    /// The host's calls into each plug-in. SteamVR's monitor is the stand-in that build.sh puts
+    /// beside 003_PelroTra.
+    /// </summary>
+    public class PluginTests : IDisposable
+    {
+        static readonly string MonitorDllPath = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(PluginTests).Assembly.Location), "../../../../003_PelroTra/bin/Release/net48"));
+
+        public PluginTests()
+        {
+            KillMonitors();
+        }
+
+        public void Dispose()
+        {
+            KillMonitors();
+        }
+
+        static void KillMonitors()
+        {
+            foreach (Process p in Process.GetProcessesByName("vrmonitor"))
+            {
+                p.Kill();
+                p.WaitForExit();
+            }
+        }
+
+        static int[] Init003(string dllPath, int type)
+        {
+            string argument = $"<Init dllPath=\"{dllPath}\"/>", equipmentArgument = "", config = "";
+            string equipmentConfig = $"<Configs type=\"{type}\"/>", customConfig = "<Configs SteamPath=\"\"/>";
+            return SteamVRGlasses.Pelrotra_Init(ref argument, ref equipmentArgument, ref config, ref equipmentConfig, ref customConfig, null);
+        }
+
+        static int[] MonitorIds()
+        {
+            return Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray();
+        }
+
+        [Fact]
+        public void GetInfo_GivesTheEquipmentId()
+        {
+            Assert.Equal(new[] { 1 }, OculusGlasses.Pelrotra_GetInfo(null));
+            Assert.Equal(new[] { 3 }, SteamVRGlasses.Pelrotra_GetInfo(null));
+        }
+
+        [Fact]
+        public void Init_Oculus_IsReady()
+        {
+            string s = "";
+            Assert.Equal(new[] { 1 }, OculusGlasses.Pelrotra_Init(ref s, ref s, ref s, ref s, ref s, null));
+        }
+
+        [Fact]
+        public void Init_SteamVR_StartsTheMonitorBesideThePlugin()
+        {
+            Assert.Equal(new[] { 1 }, Init003(MonitorDllPath, 3));
+            Assert.Single(MonitorIds());
+        }
+
+        [Fact]
+        public void Init_SteamVR_WithNoMonitorToStart_GivesZero()
+        {
+            Assert.Equal(new[] { 0 }, Init003(Ui.NewFolder(), 3));
+            Assert.Empty(MonitorIds());
+        }
+
+        [Fact]
+        public void Reset_SteamVR_Type3RestartsTheMonitor_Type2LeavesItAlone()
+        {
+            Init003(MonitorDllPath, 2);
+            int[] first = MonitorIds();
+            Assert.Null(SteamVRGlasses.Pelrotra_Reset(null));
+            Assert.Equal(first, MonitorIds());
+
+            Init003(MonitorDllPath, 3);
+            Assert.Null(SteamVRGlasses.Pelrotra_Reset(null));
+            int[] second = MonitorIds();
+            Assert.Single(second);
+            Assert.NotEqual(first, second);
+        }
+
+        [Fact]
+        public void Close_GivesOne_GetLogAndContentGiveNull()
+        {
+            string s = "";
+            Assert.Equal(new[] { 1 }, OculusGlasses.Pelrotra_Close(null));
+            Assert.Equal(new[] { 1 }, SteamVRGlasses.Pelrotra_Close(null));
+            Assert.Null(OculusGlasses.Pelrotra_GetLog(null));
+            Assert.Null(SteamVRGlasses.Pelrotra_GetLog(null));
+            Assert.Null(OculusGlasses.ContentStarting(ref s, ref s, ref s, ref s, null));
+            Assert.Null(SteamVRGlasses.ContentStoped(null));
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using InstallTools;
+
+namespace Tests
+{
+    /// <summary>
+    /// Steps of the installer that end the process, run here in a process of their own.
+    /// </summary>
+    static class Program
+    {
+        static void Main(string[] args)
+        {
+            if (args[0] == "start")
+            {
+                // A domain whose entry assembly is the installer, started through its own Main.
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                AppDomain domain = AppDomain.CreateDomain("installer", null, new AppDomainSetup { ApplicationBase = dir });
+                domain.DoCallBack(ReportStart);
+                domain.ExecuteAssembly(Path.Combine(dir, "InstallTools.exe"), args.Skip(1).ToArray());
+            }
+            else if (args[0] == "finish")
+            {
+                Frm_VRPark.selectFiles = new List<string> { "S", "C" };
+                var form = new Frm_VRPark();
+                form.Show();
+                Ui.Extract(form, args[1], "S", "C");
+                Ui.Call(form, "SetPanelVisible", 2);
+                Ui.Click(form, "lblRunC");
+                Ui.Click(form, "btnComplete");
+            }
+        }
+
+        /// <summary>
+        /// Once the window is up: prints its title, whether it has an icon, the parts it found,
+        /// whether the selection panel shows and the parts ticked there, then exits.
+        /// </summary>
+        static void ReportStart()
+        {
+            var timer = new Timer { Interval = 1000 };
+            timer.Tick += (s, e) =>
+            {
+                Frm_VRPark form = Application.OpenForms.OfType<Frm_VRPark>().First();
+                Panel panel = Ui.Get<Panel>(form, "panelSelectProject");
+                var shown = panel.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text).OrderBy(t => t);
+                Console.WriteLine("{0}|{1}|{2}|{3}|{4}", form.Text, form.Icon != null, string.Join(",", Ui.Get<List<string>>(form, "preinstallFiles")),
+                    panel.Visible, string.Join(",", shown));
+                Console.Out.Flush();
+                Environment.Exit(0);
+            };
+            timer.Start();
+        }
+    }
+}
