@@ -22,13 +22,22 @@ namespace Tests
     /// </summary>
     public class InstallerTests
     {
-        static string RunSelf(params string[] args)
+        /// <summary>
+        /// Runs this test program with args; given a working directory, it runs there without
+        /// MONO_IOMAP, as the README starts the installer.
+        /// </summary>
+        static string RunSelf(string workingDirectory, params string[] args)
         {
             var info = new ProcessStartInfo("mono", "\"" + typeof(InstallerTests).Assembly.Location + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             };
+            if (workingDirectory != null)
+            {
+                info.WorkingDirectory = workingDirectory;
+                info.EnvironmentVariables.Remove("MONO_IOMAP");
+            }
             using (Process p = Process.Start(info))
             {
                 string output = p.StandardOutput.ReadToEnd();
@@ -41,8 +50,8 @@ namespace Tests
         [Fact]
         public void Start_ShowsTitleIconAndTheEmbeddedParts_TickBoxesOnlyWithSelect()
         {
-            Assert.Equal("乐客探索安装|True|C,S|False|", RunSelf("start"));
-            Assert.Equal("乐客探索安装|True|C,S|True|中控端(S),客户端(C)", RunSelf("start", "/select"));
+            Assert.Equal("乐客探索安装|True|C,S|False|", RunSelf(null, "start"));
+            Assert.Equal("乐客探索安装|True|C,S|True|中控端(S),客户端(C)", RunSelf(null, "start", "/select"));
         }
 
         /// <summary>
@@ -149,17 +158,30 @@ namespace Tests
         }
 
         [Fact]
-        public void Install_ExtractsUnzipsSetsLangTypeAndMakesShortcuts()
+        public void Install_ThroughTheWindow_UnpacksEachPartAndShowsItsRunTick()
+        {
+            string[] report = RunSelf(Ui.NewFolder(), "install").Split('\n');
+            Assert.Equal("S,C", report[0]);
+            var files = report.Skip(1).ToList();
+            Assert.Contains(@"D:\P\S\etc/general.json", files);
+            Assert.Contains(@"D:\P\C\bin/monitor/PelroTraCMonitor.exe", files);
+            Assert.DoesNotContain(@"D:\P\S.zip", files);
+            Assert.DoesNotContain(@"D:\P\C.zip", files);
+        }
+
+        [Fact]
+        public void Install_SetsLangTypeAndMakesShortcuts()
         {
             Frm_VRPark form = Ui.Open();
             string dest = Ui.NewFolder();
             string desktop = Ui.NewFolder();
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
             Frm_VRPark.selectFiles = new List<string> { "S", "C" };
-
-            Ui.Extract(form, dest, "S", "C");
-            Assert.True(File.Exists(Path.Combine(dest, "S", "bin", "monitor", "PelroTraSMonitor.exe")));
-            Assert.True(File.Exists(Path.Combine(dest, "C", "etc", "general.json")));
+            Ui.Set(form, "destFilePath", dest);
+            Directory.CreateDirectory(Path.Combine(dest, "S", "etc"));
+            File.WriteAllText(Path.Combine(dest, "S", "etc", "general.json"), "{\"LangType\": 15}");
+            Directory.CreateDirectory(Path.Combine(dest, "C", "bin", "monitor"));
+            File.WriteAllText(Path.Combine(dest, "C", "bin", "monitor", "PelroTraCMonitor.exe"), "");
 
             var language = Ui.Get<ComboBox>(form, "cmbLanguage");
             language.Visible = true;
@@ -187,7 +209,7 @@ namespace Tests
         public void Finish_CompleteStartsTheTickedPartsOnly()
         {
             string dest = Ui.NewFolder();
-            RunSelf("finish", dest);
+            RunSelf(null, "finish", dest);
             Assert.True(SpinWait.SpinUntil(() => File.Exists(Path.Combine(dest, "S", "bin", "monitor", "started.log")), 30000));
             Assert.False(File.Exists(Path.Combine(dest, "C", "bin", "monitor", "started.log")));
         }

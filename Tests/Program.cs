@@ -14,12 +14,12 @@ namespace Tests
     {
         static void Main(string[] args)
         {
-            if (args[0] == "start")
+            if (args[0] == "start" || args[0] == "install")
             {
                 // A domain whose entry assembly is the installer, started through its own Main.
                 string dir = AppDomain.CurrentDomain.BaseDirectory;
                 AppDomain domain = AppDomain.CreateDomain("installer", null, new AppDomainSetup { ApplicationBase = dir });
-                domain.DoCallBack(ReportStart);
+                domain.DoCallBack(args[0] == "start" ? (CrossAppDomainDelegate)ReportStart : ReportInstall);
                 domain.ExecuteAssembly(Path.Combine(dir, "InstallTools.exe"), args.Skip(1).ToArray());
             }
             else if (args[0] == "finish")
@@ -48,6 +48,34 @@ namespace Tests
                 var shown = panel.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text).OrderBy(t => t);
                 Console.WriteLine("{0}|{1}|{2}|{3}|{4}", form.Text, form.Icon != null, string.Join(",", Ui.Get<List<string>>(form, "preinstallFiles")),
                     panel.Visible, string.Join(",", shown));
+                Console.Out.Flush();
+                Environment.Exit(0);
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Once the window is up: sets the path box to D:\P and clicks 立即安装; once the end panel
+        /// shows, prints the run ticks it shows and the files under the working directory, then exits.
+        /// </summary>
+        static void ReportInstall()
+        {
+            bool clicked = false;
+            var timer = new Timer { Interval = 1000 };
+            timer.Tick += (s, e) =>
+            {
+                Frm_VRPark form = Application.OpenForms.OfType<Frm_VRPark>().First();
+                if (!clicked)
+                {
+                    clicked = true;
+                    Ui.Get<TextBox>(form, "txtInstallPath").Text = @"D:\P";
+                    Ui.Click(form, "btnInstall");
+                }
+                Panel end = Ui.Get<Panel>(form, "panelEnd");
+                if (!end.Visible) return;
+                var shown = end.Controls.OfType<Label>().Where(l => l.Visible && l.Name.StartsWith("lblRun")).Select(l => l.Tag);
+                Console.WriteLine(string.Join(",", shown));
+                foreach (string file in Directory.GetFiles(".", "*", SearchOption.AllDirectories)) Console.WriteLine(file.Substring(2));
                 Console.Out.Flush();
                 Environment.Exit(0);
             };
