@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 using OculusGlasses = Oculus::PelroTra.Pelrotra_Glasses;
 using SteamVRGlasses = SteamVR::PelroTra.Pelrotra_Glasses;
@@ -46,9 +47,19 @@ namespace Tests
             return SteamVRGlasses.Pelrotra_Init(ref argument, ref equipmentArgument, ref config, ref equipmentConfig, ref customConfig, null);
         }
 
+        /// <summary>
+        /// Mono's Process.Start can return while the child is still named mono-sgen, before it
+        /// runs the monitor; so this waits up to 3 s for one to show.
+        /// </summary>
         static int[] MonitorIds()
         {
-            return Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray();
+            int[] ids = Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray();
+            for (int i = 0; i < 30 && ids.Length == 0; i++)
+            {
+                Thread.Sleep(100);
+                ids = Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray();
+            }
+            return ids;
         }
 
         [Fact]

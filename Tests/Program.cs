@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,6 +36,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// Mono can pump messages, and so tick a timer, from inside the window's Load; the reports
+        /// wait until Load is over.
+        /// </summary>
+        static bool InLoad()
+        {
+            return new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "Frm_Client_Load");
+        }
+
+        /// <summary>
         /// Once the window is up: prints its title, whether it has an icon, the parts it found,
         /// whether the selection panel shows and the parts ticked there, then exits.
         /// </summary>
@@ -43,6 +53,7 @@ namespace Tests
             var timer = new Timer { Interval = 1000 };
             timer.Tick += (s, e) =>
             {
+                if (InLoad()) return;
                 Frm_VRPark form = Application.OpenForms.OfType<Frm_VRPark>().First();
                 Panel panel = Ui.Get<Panel>(form, "panelSelectProject");
                 var shown = panel.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text).OrderBy(t => t);
@@ -64,6 +75,7 @@ namespace Tests
             var timer = new Timer { Interval = 1000 };
             timer.Tick += (s, e) =>
             {
+                if (InLoad()) return;
                 Frm_VRPark form = Application.OpenForms.OfType<Frm_VRPark>().First();
                 if (!clicked)
                 {
