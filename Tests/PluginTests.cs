@@ -53,12 +53,8 @@ namespace Tests
         /// </summary>
         static int[] MonitorIds()
         {
-            int[] ids = Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray();
-            for (int i = 0; i < 30 && ids.Length == 0; i++)
-            {
-                Thread.Sleep(100);
-                ids = Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray();
-            }
+            int[] ids = null;
+            SpinWait.SpinUntil(() => (ids = Process.GetProcessesByName("vrmonitor").Select(p => p.Id).ToArray()).Length != 0, 3000);
             return ids;
         }
 

@@ -36,12 +36,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// Mono can pump messages, and so tick a timer, from inside the window's Load; the reports
-        /// wait until Load is over.
+        /// Runs report with the window every second once it is up. Mono can pump messages, and so
+        /// tick a timer, from inside the window's Load; those ticks are skipped.
         /// </summary>
-        static bool InLoad()
+        static void EachSecond(Action<Frm_VRPark> report)
         {
-            return new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "Frm_Client_Load");
+            var timer = new Timer { Interval = 1000 };
+            timer.Tick += (s, e) =>
+            {
+                if (new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "Frm_Client_Load")) return;
+                report(Application.OpenForms.OfType<Frm_VRPark>().First());
+            };
+            timer.Start();
         }
 
         /// <summary>
@@ -50,19 +56,15 @@ namespace Tests
         /// </summary>
         static void ReportStart()
         {
-            var timer = new Timer { Interval = 1000 };
-            timer.Tick += (s, e) =>
+            EachSecond(form =>
             {
-                if (InLoad()) return;
-                Frm_VRPark form = Application.OpenForms.OfType<Frm_VRPark>().First();
                 Panel panel = Ui.Get<Panel>(form, "panelSelectProject");
                 var shown = panel.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text).OrderBy(t => t);
                 Console.WriteLine("{0}|{1}|{2}|{3}|{4}", form.Text, form.Icon != null, string.Join(",", Ui.Get<List<string>>(form, "preinstallFiles")),
                     panel.Visible, string.Join(",", shown));
                 Console.Out.Flush();
                 Environment.Exit(0);
-            };
-            timer.Start();
+            });
         }
 
         /// <summary>
@@ -72,11 +74,8 @@ namespace Tests
         static void ReportInstall()
         {
             bool clicked = false;
-            var timer = new Timer { Interval = 1000 };
-            timer.Tick += (s, e) =>
+            EachSecond(form =>
             {
-                if (InLoad()) return;
-                Frm_VRPark form = Application.OpenForms.OfType<Frm_VRPark>().First();
                 if (!clicked)
                 {
                     clicked = true;
@@ -90,8 +89,7 @@ namespace Tests
                 foreach (string file in Directory.GetFiles(".", "*", SearchOption.AllDirectories)) Console.WriteLine(file.Substring(2));
                 Console.Out.Flush();
                 Environment.Exit(0);
-            };
-            timer.Start();
+            });
         }
     }
 }
