@@ -61,13 +61,7 @@ namespace Tests
         {
             string text = null;
             var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                text = Ui.Get<string>(box, "msgbox_text");
-                box.Close();
-            };
+            timer.Tick += (s, e) => text = text ?? Ui.CloseMessageBox();
             timer.Start();
             click();
             timer.Dispose();
@@ -158,7 +152,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Install_ThroughTheWindow_UnpacksEachPartAndShowsItsRunTick()
+        public void Install_ThroughTheWindow_UnpacksEachPartAndShowsItsRunTick_APartThatFailsKeepsItsZipAndSaysSo()
         {
             string[] report = RunSelf(Ui.NewFolder(), "install").Split('\n');
             Assert.Equal("S,C", report[0]);
@@ -167,6 +161,13 @@ namespace Tests
             Assert.Contains(@"D:\P\C\bin/monitor/PelroTraCMonitor.exe", files);
             Assert.DoesNotContain(@"D:\P\S.zip", files);
             Assert.DoesNotContain(@"D:\P\C.zip", files);
+
+            // A folder in the way of S's general.json.
+            report = RunSelf(Ui.NewFolder(), "install", @"D:\P\S\etc/general.json").Split('\n');
+            Assert.Equal("安装失败:  S", report[0]);
+            Assert.Contains(@"D:\P\S.zip", report);
+            Assert.Contains(@"D:\P\C\bin/monitor/PelroTraCMonitor.exe", report);
+            Assert.DoesNotContain(@"D:\P\C.zip", report);
         }
 
         [Fact]

@@ -18,6 +18,8 @@ namespace Tests
             if (args[0] == "start" || args[0] == "install")
             {
                 // A domain whose entry assembly is the installer, started through its own Main.
+                // install's second argument: a folder to make first, in the way of a part's file.
+                if (args[0] == "install" && args.Length > 1) Directory.CreateDirectory(args[1]);
                 string dir = AppDomain.CurrentDomain.BaseDirectory;
                 AppDomain domain = AppDomain.CreateDomain("installer", null, new AppDomainSetup { ApplicationBase = dir });
                 domain.DoCallBack(args[0] == "start" ? (CrossAppDomainDelegate)ReportStart : ReportInstall);
@@ -68,14 +70,17 @@ namespace Tests
         }
 
         /// <summary>
-        /// Once the window is up: sets the path box to D:\P and clicks 立即安装; once the end panel
-        /// shows, prints the run ticks it shows and the files under the working directory, then exits.
+        /// Once the window is up: sets the path box to D:\P and clicks 立即安装, then prints and closes
+        /// each message box; once the end panel shows, prints the run ticks it shows and the files
+        /// under the working directory, then exits.
         /// </summary>
         static void ReportInstall()
         {
             bool clicked = false;
             EachSecond(form =>
             {
+                string message = Ui.CloseMessageBox();
+                if (message != null) Console.WriteLine(message);
                 if (!clicked)
                 {
                     clicked = true;

@@ -36,14 +36,19 @@ namespace Tests
             LanguageData.Init();
         }
 
+        enum Mixed { Plain = 1, [Description("d")] Described = 2 }
+
         [Fact]
-        public void EnumDescriptions_ReadTheAttribute_UnknownGivesTheZeroValue()
+        public void EnumDescriptions_ReadTheAttribute_UnknownGivesTheZeroValue_AMemberWithoutOneGivesTheTypeName()
         {
             Assert.Equal("English", LanguageType.English.GetDescription());
             Assert.Equal(LanguageType.China, EnumHelper.GetEnumByDescription<LanguageType>("中文"));
             Assert.Equal(0, (int)EnumHelper.GetEnumByDescription<LanguageType>("Deutsch"));
             Assert.Equal(new[] { "中文:China", "English:English" }, typeof(LanguageType).ToArrayList().Select(d => d.Desc + ":" + d.Obj));
             Assert.Null(typeof(string).ToArrayList());
+
+            Assert.Equal(Mixed.Described, EnumHelper.GetEnumByDescription<Mixed>("d"));
+            Assert.Equal(new[] { typeof(Mixed) + ":Plain", "d:Described" }, typeof(Mixed).ToArrayList().Select(d => d.Desc + ":" + d.Obj));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using InstallTools;
@@ -67,6 +68,17 @@ namespace Tests
                 var args = new object[] { $@"{dest}\{part}.zip", "", "", null };
                 if (!(bool)Call(form, "UnZipOneDir", args)) throw new IOException((string)args[3]);
             }
+        }
+
+        /// <summary>
+        /// Closes the open message box, if any, and returns its text; null when none is open.
+        /// </summary>
+        public static string CloseMessageBox()
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            if (box == null) return null;
+            box.Close();
+            return Get<string>(box, "msgbox_text");
         }
 
         public static string NewFolder()

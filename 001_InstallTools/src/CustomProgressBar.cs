@@ -17,13 +17,15 @@ namespace InstallTools {
 
             Rectangle rec = new Rectangle(0, 0, this.Width, this.Height);
 
-            e.Graphics.FillRectangle(new SolidBrush(color_Back), 0, 0, rec.Width, rec.Height);
+            using (SolidBrush back = new SolidBrush(color_Back))
+                e.Graphics.FillRectangle(back, 0, 0, rec.Width, rec.Height);
             rec.Height -= 4;
             // The bar leaves a 2-pixel margin on each side, e.g. Width 200, Value 50, Maximum 100
             // gives 200*0.5-4 = 96 pixels wide.
             rec.Width = (int)(rec.Width * ((double)this.Value / this.Maximum)) - 4;
             brush = new SolidBrush(color_Fore);
             e.Graphics.FillRectangle(brush, 2, 2, rec.Width  , rec.Height );
+            brush.Dispose();
         }
     }
 }

@@ -8,14 +8,14 @@ namespace InstallTools
     public static class EnumHelper
     {
         /// <summary>
-        /// Reads only the first DescriptionAttribute on the field named by the value. If that
-        /// attribute is not a DescriptionAttribute, the type name is returned instead.
+        /// Reads only the first DescriptionAttribute on the field named by the value. If the field
+        /// has none, the type name is returned instead.
         /// </summary>
         public static string GetDescription(this Enum myEnum)
         {
             Type type = myEnum.GetType();
             FieldInfo fieldInfo = type.GetField(myEnum.ToString());
-            DescriptionAttribute desc = fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), true)[0] as DescriptionAttribute;
+            DescriptionAttribute desc = fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), true).FirstOrDefault() as DescriptionAttribute;
             return desc != null ? desc.Description : type.ToString();
         }
 
@@ -31,7 +31,7 @@ namespace InstallTools
             {
                 // Skips the instance field every enum has for its stored value.
                 if (!i.IsStatic) return false;
-                DescriptionAttribute descObj = i.GetCustomAttributes(typeof(DescriptionAttribute), true)[0] as DescriptionAttribute;
+                DescriptionAttribute descObj = i.GetCustomAttributes(typeof(DescriptionAttribute), true).FirstOrDefault() as DescriptionAttribute;
                 if (descObj != null && descObj.Description == desc)
                     return true;
                 else

@@ -592,8 +592,12 @@ namespace InstallTools
                     }));
 
                     string err = string.Empty;
-                    // The result and error text are not checked; the zip is deleted either way.
-                    UnZipOneDir($@"{destFilePath}\{file}.zip", string.Empty, string.Empty, out err);
+                    // A part that fails to unpack keeps its zip, and the error is shown.
+                    if (!UnZipOneDir($@"{destFilePath}\{file}.zip", string.Empty, string.Empty, out err))
+                    {
+                        this.Invoke(new Action(() => ShowMsgBox($"{LanguageData.GetLangText("安装失败: ", CurLanguage)} {file}{Environment.NewLine}{err}")));
+                        continue;
+                    }
 
                     // 删除安装包
                     File.Delete($@"{destFilePath}\{file}.zip");
@@ -788,6 +792,7 @@ namespace InstallTools
                         Control tempControl = new PictureBox();
                         tempControl.Size = new Size(0, 0);
                         tempControl.Location = listInstallPbPoints[0];
+                        isFirstControl = true;
                         int totalWidth = 0;
                         SetControlLocation(tempControl, ref totalWidth);
 
@@ -1808,9 +1813,9 @@ namespace InstallTools
         /// <returns></returns>
         private Point GetNextLocationByControl(Control con)
         {
-            // firstControl is captured only on the first call in the form's life. That is the
-            // zero-size PictureBox SetPanelVisible passes in, and later width sums measure from
-            // that control's current X.
+            // firstControl is captured on the first call after SetPanelVisible sets isFirstControl.
+            // That is the zero-size PictureBox it passes in, and the width sums of that layout
+            // measure from that control's current X.
             if (isFirstControl)
             {
                 firstControl = con;

@@ -119,11 +119,13 @@ namespace InstallTools
         /// <returns></returns>
         public static bool IsServiceStart(string serviceName)
         {
-            var service = new ServiceController(serviceName);
-            // Only Stopped gives false; pending and paused states count as started.
-            if (service.Status == ServiceControllerStatus.Stopped)
-                return false;
-            return true;
+            using (var service = new ServiceController(serviceName))
+            {
+                // Only Stopped gives false; pending and paused states count as started.
+                if (service.Status == ServiceControllerStatus.Stopped)
+                    return false;
+                return true;
+            }
         }
     }
 }
