@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 using OculusGlasses = Oculus::PelroTra.Pelrotra_Glasses;
 using SteamVRGlasses = SteamVR::PelroTra.Pelrotra_Glasses;
@@ -73,8 +74,10 @@ namespace Tests
         }
 
         [Fact]
-        public void Init_SteamVR_StartsTheMonitorBesideThePlugin()
+        public void Init_SteamVR_StartsTheMonitorBesideThePlugin_Type1OnlyFromSteam()
         {
+            Assert.Equal(new[] { 0 }, Init003(MonitorDllPath, 1));
+            Assert.Empty(MonitorIds());
             Assert.Equal(new[] { 1 }, Init003(MonitorDllPath, 3));
             Assert.Single(MonitorIds());
         }
@@ -87,18 +90,25 @@ namespace Tests
         }
 
         [Fact]
-        public void Reset_SteamVR_Type3RestartsTheMonitor_Type2LeavesItAlone()
+        public async Task Reset_SteamVR_Types3And0RestartTheMonitor_Type2LeavesItAlone()
         {
             Init003(MonitorDllPath, 2);
             int[] first = MonitorIds();
             Assert.Null(SteamVRGlasses.Pelrotra_Reset(null));
             Assert.Equal(first, MonitorIds());
 
-            Init003(MonitorDllPath, 3);
-            Assert.Null(SteamVRGlasses.Pelrotra_Reset(null));
-            int[] second = MonitorIds();
-            Assert.Single(second);
-            Assert.NotEqual(first, second);
+            // Type 0 has no Steam shortcut beside the plug-in here.
+            foreach (int type in new[] { 3, 0 })
+            {
+                Init003(MonitorDllPath, type);
+                var reset = Task.Run(() => SteamVRGlasses.Pelrotra_Reset(null));
+                Assert.Same(reset, await Task.WhenAny(reset, Task.Delay(30000)));
+                Assert.Null(await reset);
+                int[] second = MonitorIds();
+                Assert.Single(second);
+                Assert.NotEqual(first, second);
+                first = second;
+            }
         }
 
         [Fact]

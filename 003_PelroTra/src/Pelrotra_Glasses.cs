@@ -63,13 +63,26 @@ namespace PelroTra
             // The value is trimmed because it is later passed straight to File.Exists. Stray
             // whitespace would make that check fail and switch startup to the bundled monitor.
             SteamPath = xmlmsg2.SelectSingleNode("Configs").Attributes["SteamPath"].Value.Trim();
-           
-                // The host reads {1} as started and {0} (new int[1] is zero-filled) as nothing
-                // found to launch.
-                if (StartSteamVR())
-                    return new int[] { (int)1 };
-            
-                return new int[1];
+
+            // The host reads {1} as started and {0} (new int[1] is zero-filled) as nothing
+            // found to launch. Types 1 and 3 start the way Pelrotra_Reset starts them, and then
+            // report whether a monitor runs; any other type takes the mode 0 start.
+            switch (_type)
+            {
+                case 1:
+                    StartSteamVR2();
+                    break;
+                case 3:
+                    StartSteamVR3();
+                    break;
+                default:
+                    if (StartSteamVR())
+                        return new int[] { (int)1 };
+                    return new int[1];
+            }
+            if (Process.GetProcessesByName("vrmonitor").Length != 0)
+                return new int[] { (int)1 };
+            return new int[1];
         }
 
         public static int[] ContentStarting(ref string argument, ref string equipmentArgument, ref string contentArgument, ref string contentConfig, int[] data)
@@ -207,10 +220,15 @@ namespace PelroTra
                     // begins. The wait is skipped when no shortcut exists.
                     Thread.Sleep(10000);
                 }
+                // Without the shortcut, the monitor beside the DLL is started again, as
+                // StartSteamVR does; with neither there is no monitor to wait for.
+                else if (!StartSteamVR())
+                    return;
                 Process[] vrmonitorProcesses = null;
-                // This repeats until at least one vrmonitor exists. Each pass sends WM_CLOSE to
-                // the main window of only the first Steam process, because of the break, and does
-                // not pause between passes.
+                DateTime deadline = DateTime.Now.AddSeconds(10);
+                // This repeats until at least one vrmonitor exists, or for 10 s when the relaunch
+                // brings none up. Each pass sends WM_CLOSE to the main window of only the first
+                // Steam process, because of the break, and does not pause between passes.
                 do
                 {
                     vrmonitorProcesses = Process.GetProcessesByName("vrmonitor");
@@ -223,7 +241,7 @@ namespace PelroTra
                         break;
                     }
 
-                } while (vrmonitorProcesses == null || vrmonitorProcesses.Length == 0);
+                } while ((vrmonitorProcesses == null || vrmonitorProcesses.Length == 0) && DateTime.Now < deadline);
 
                 return;
             }
