@@ -33,14 +33,14 @@ namespace PelroTra
 
         [DllImport("user32.dll", SetLastError = true)]
         private static extern int SendMessage(IntPtr HWnd, uint Msg, int WParam, int LParam);
-        [DllImport("User32.dll ", EntryPoint = "FindWindow")]
+        [DllImport("user32.dll", EntryPoint = "FindWindow")]
         static extern IntPtr FindWindow(String lpClassName, String lpWindowName);
         [DllImport("user32.dll")]
         static extern int PostMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
         public static int[] Pelrotra_GetInfo(int[] data)
         {
-            return PelroTra.Pelrotra_Helper.ResultAll(Pelrotra_Helper.Pelrotra_ConvertResult(EquipmentId));
+            return Pelrotra_Helper.ResultAll(Pelrotra_Helper.Pelrotra_ConvertResult(EquipmentId));
         }
 
         /// <summary>
@@ -54,15 +54,15 @@ namespace PelroTra
             xml.LoadXml(argument);
             DllPath = xml.SelectSingleNode("Init").Attributes["dllPath"].Value;
 
-            XmlDocument xml1 = new XmlDocument();
-            xml1.LoadXml(equipmentConfig);
-            _type = int.Parse(xml1.SelectSingleNode("Configs").Attributes["type"].Value);
+            XmlDocument equipmentXml = new XmlDocument();
+            equipmentXml.LoadXml(equipmentConfig);
+            _type = int.Parse(equipmentXml.SelectSingleNode("Configs").Attributes["type"].Value);
 
-            XmlDocument xmlmsg2 = new XmlDocument();
-            xmlmsg2.LoadXml(customConfig);
+            XmlDocument customXml = new XmlDocument();
+            customXml.LoadXml(customConfig);
             // The value is trimmed because it is later passed straight to File.Exists. Stray
             // whitespace would make that check fail and switch startup to the bundled monitor.
-            SteamPath = xmlmsg2.SelectSingleNode("Configs").Attributes["SteamPath"].Value.Trim();
+            SteamPath = customXml.SelectSingleNode("Configs").Attributes["SteamPath"].Value.Trim();
 
             // The host reads {1} as started and {0} (new int[1] is zero-filled) as nothing
             // found to launch. Types 1 and 3 start the way Pelrotra_Reset starts them, and then
@@ -77,11 +77,11 @@ namespace PelroTra
                     break;
                 default:
                     if (StartSteamVR())
-                        return new int[] { (int)1 };
+                        return new int[] { 1 };
                     return new int[1];
             }
             if (Process.GetProcessesByName("vrmonitor").Length != 0)
-                return new int[] { (int)1 };
+                return new int[] { 1 };
             return new int[1];
         }
 
@@ -133,7 +133,7 @@ namespace PelroTra
 
         public static int[] Pelrotra_Close(int[] data)
         {
-            return new int[] { (int)1 };
+            return new int[] { 1 };
 
         }
 
@@ -188,15 +188,15 @@ namespace PelroTra
 
         private static void ResetSteamVR()
         {
-            bool isstampavalon = false;
+            bool hasVrmonitor = false;
             foreach (Process p in Process.GetProcesses())
             {
                 if (p.ProcessName == "vrmonitor")
                 {
-                    isstampavalon = true;
+                    hasVrmonitor = true;
                 }
             }
-            if (isstampavalon)
+            if (hasVrmonitor)
             {
                 var process = Process.GetProcessesByName("vrmonitor");
                 foreach (Process p in process)
@@ -309,15 +309,15 @@ namespace PelroTra
 
         private static void ResetSteamVR2()
         {
-            bool isstampavalon = false;
+            bool hasVrmonitor = false;
             foreach (Process p in Process.GetProcesses())
             {
                 if (p.ProcessName == "vrmonitor")
                 {
-                    isstampavalon = true;
+                    hasVrmonitor = true;
                 }
             }
-            if (isstampavalon)
+            if (hasVrmonitor)
             {
                 var process = Process.GetProcessesByName("vrmonitor");
                 foreach (Process p in process)
@@ -347,16 +347,16 @@ namespace PelroTra
 
         private static void StartSteamVR3()
         {
-            bool noVrmonitor = false;
+            bool hasVrmonitor = false;
             var vrmonitorProcesses = Process.GetProcessesByName("vrmonitor");
             for (int i = 0; i < vrmonitorProcesses.Length; i++)
             {
                 // The flag is set as soon as one vrmonitor exists, so a launch happens only when
                 // none is running.
-                noVrmonitor = true;
+                hasVrmonitor = true;
                 break;
             }
-            if (!noVrmonitor)
+            if (!hasVrmonitor)
             {
                 string steamvrFile = Path.Combine(DllPath, @"SteamVR\tools\bin\win32\vrmonitor.exe");
                 if (File.Exists(steamvrFile))
@@ -376,15 +376,15 @@ namespace PelroTra
 
         private static void ResetSteamVR3()
         {
-            bool isstampavalon = false;
+            bool hasVrmonitor = false;
             foreach (Process p in Process.GetProcesses())
             {
                 if (p.ProcessName == "vrmonitor")
                 {
-                    isstampavalon = true;
+                    hasVrmonitor = true;
                 }
             }
-            if (isstampavalon)
+            if (hasVrmonitor)
             {
                 var process = Process.GetProcessesByName("vrmonitor");
                 foreach (Process p in process)

@@ -260,9 +260,9 @@ namespace PelroTra
 
             List<int> ints = new List<int>();
             // Arrays are joined in argument order. A null inner array throws in AddRange.
-            foreach (int[] i in results)
+            foreach (int[] item in results)
             {
-                ints.AddRange(i);
+                ints.AddRange(item);
             }
             return ints.ToArray();
         }
