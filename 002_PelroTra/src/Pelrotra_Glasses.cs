@@ -41,8 +41,8 @@ namespace PelroTra
             Console.WriteLine("Pelrotra_Reset");
             // Matches every service named OVRService, but each path below ends in break, so only
             // the first match is ever handled.
-            var task = ServiceController.GetServices().Where(sc => sc.ServiceName == "OVRService");
-            foreach (var item in task)
+            var services = ServiceController.GetServices().Where(sc => sc.ServiceName == "OVRService");
+            foreach (var item in services)
             {
                 if (item.Status != ServiceControllerStatus.Stopped)
                 {
