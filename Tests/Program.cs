@@ -46,7 +46,7 @@ namespace Tests
             var timer = new Timer { Interval = 1000 };
             timer.Tick += (s, e) =>
             {
-                if (new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "Frm_Client_Load")) return;
+                if (new StackTrace().GetFrames().Any(f => f.GetMethod().Name == "Frm_VRPark_Load")) return;
                 report(Application.OpenForms.OfType<Frm_VRPark>().First());
             };
             timer.Start();

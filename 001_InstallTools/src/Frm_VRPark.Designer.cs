@@ -168,8 +168,8 @@ namespace InstallTools
             this.btnInstall.Size = new System.Drawing.Size(230, 40);
             this.btnInstall.TabIndex = 16;
             this.btnInstall.Click += new System.EventHandler(this.btnInstall_Click);
-            this.btnInstall.MouseEnter += new System.EventHandler(this.pbInstall_MouseEnter);
-            this.btnInstall.MouseLeave += new System.EventHandler(this.pbInstall_MouseLeave);
+            this.btnInstall.MouseEnter += new System.EventHandler(this.btnInstall_MouseEnter);
+            this.btnInstall.MouseLeave += new System.EventHandler(this.btnInstall_MouseLeave);
             // 
             // lblInstall
             // 
@@ -182,8 +182,8 @@ namespace InstallTools
             this.lblInstall.TabIndex = 0;
             this.lblInstall.Text = "立即安装";
             this.lblInstall.Click += new System.EventHandler(this.btnInstall_Click);
-            this.lblInstall.MouseEnter += new System.EventHandler(this.pbInstall_MouseEnter);
-            this.lblInstall.MouseLeave += new System.EventHandler(this.pbInstall_MouseLeave);
+            this.lblInstall.MouseEnter += new System.EventHandler(this.btnInstall_MouseEnter);
+            this.lblInstall.MouseLeave += new System.EventHandler(this.btnInstall_MouseLeave);
             // 
             // cmbLanguage
             // 
@@ -296,7 +296,7 @@ namespace InstallTools
             this.pbHO.TabIndex = 8;
             this.pbHO.TabStop = false;
             this.pbHO.Visible = false;
-            this.pbHO.Click += new System.EventHandler(this.lblPOH_Click);
+            this.pbHO.Click += new System.EventHandler(this.lblHO_Click);
             // 
             // pbPO
             // 
@@ -402,7 +402,7 @@ namespace InstallTools
             this.lblHO.TabIndex = 9;
             this.lblHO.Text = "头盔系统(HOA)";
             this.lblHO.Visible = false;
-            this.lblHO.Click += new System.EventHandler(this.lblPOH_Click);
+            this.lblHO.Click += new System.EventHandler(this.lblHO_Click);
             // 
             // lblPOP
             // 
@@ -759,8 +759,8 @@ namespace InstallTools
             this.btnComplete.Size = new System.Drawing.Size(230, 40);
             this.btnComplete.TabIndex = 12;
             this.btnComplete.Click += new System.EventHandler(this.btnComplete_Click);
-            this.btnComplete.MouseEnter += new System.EventHandler(this.pbComplete_MouseEnter);
-            this.btnComplete.MouseLeave += new System.EventHandler(this.pbComplete_MouseLeave);
+            this.btnComplete.MouseEnter += new System.EventHandler(this.btnComplete_MouseEnter);
+            this.btnComplete.MouseLeave += new System.EventHandler(this.btnComplete_MouseLeave);
             // 
             // lblComplete
             // 
@@ -773,8 +773,8 @@ namespace InstallTools
             this.lblComplete.TabIndex = 0;
             this.lblComplete.Text = "安装完成";
             this.lblComplete.Click += new System.EventHandler(this.btnComplete_Click);
-            this.lblComplete.MouseEnter += new System.EventHandler(this.pbComplete_MouseEnter);
-            this.lblComplete.MouseLeave += new System.EventHandler(this.pbComplete_MouseLeave);
+            this.lblComplete.MouseEnter += new System.EventHandler(this.btnComplete_MouseEnter);
+            this.lblComplete.MouseLeave += new System.EventHandler(this.btnComplete_MouseLeave);
             // 
             // pbRunPOP
             // 
@@ -810,7 +810,7 @@ namespace InstallTools
             this.pbRunHO.TabIndex = 8;
             this.pbRunHO.TabStop = false;
             this.pbRunHO.Visible = false;
-            this.pbRunHO.Click += new System.EventHandler(this.lblRunPOH_Click);
+            this.pbRunHO.Click += new System.EventHandler(this.lblRunHO_Click);
             // 
             // pbRunPO
             // 
@@ -952,7 +952,7 @@ namespace InstallTools
             this.lblRunHO.TabIndex = 11;
             this.lblRunHO.Text = "立即运行头盔系统(HOA)";
             this.lblRunHO.Visible = false;
-            this.lblRunHO.Click += new System.EventHandler(this.lblRunPOH_Click);
+            this.lblRunHO.Click += new System.EventHandler(this.lblRunHO_Click);
             // 
             // lblRunCO
             // 
@@ -1025,9 +1025,9 @@ namespace InstallTools
             this.Name = "Frm_VRPark";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "乐客探索安装";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_Client_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_Client_FormClosed);
-            this.Load += new System.EventHandler(this.Frm_Client_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_VRPark_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_VRPark_FormClosed);
+            this.Load += new System.EventHandler(this.Frm_VRPark_Load);
             this.panelStart.ResumeLayout(false);
             this.panelStart.PerformLayout();
             this.btnInstall.ResumeLayout(false);

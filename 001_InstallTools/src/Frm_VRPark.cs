@@ -229,7 +229,7 @@ namespace InstallTools
             panelProgress.Controls.Add(progressBar);
         }
 
-        private void Frm_Client_Load(object sender, EventArgs e)
+        private void Frm_VRPark_Load(object sender, EventArgs e)
         {
             // asm must be set before GetResourcePreInstall reads the resource names.
             // preinstallFiles must be filled before SetPanelVisible(0) lays out the part
@@ -304,7 +304,7 @@ namespace InstallTools
 
         }
 
-        private void Frm_Client_FormClosing(object sender, FormClosingEventArgs e)
+        private void Frm_VRPark_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (isWorking)
             {
@@ -312,7 +312,7 @@ namespace InstallTools
             }
         }
 
-        private void Frm_Client_FormClosed(object sender, FormClosedEventArgs e)
+        private void Frm_VRPark_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Environment.Exit ends the process, including the timer thread, which never returns
             // on its own.
@@ -1255,7 +1255,7 @@ namespace InstallTools
             pbPO.Image = isCheckPO ? Properties.Resources.选中状态2 : Properties.Resources.选中;
         }
 
-        private void lblPOH_Click(object sender, EventArgs e)
+        private void lblHO_Click(object sender, EventArgs e)
         {
             isCheckHO = !isCheckHO;
             pbHO.Image = isCheckHO ? Properties.Resources.选中状态2 : Properties.Resources.选中;
@@ -1309,7 +1309,7 @@ namespace InstallTools
             pbRunPO.Image = isRunPO ? Properties.Resources.选中状态2 : Properties.Resources.选中;
         }
 
-        private void lblRunPOH_Click(object sender, EventArgs e)
+        private void lblRunHO_Click(object sender, EventArgs e)
         {
             isRunHO = !isRunHO;
             pbRunHO.Image = isRunHO ? Properties.Resources.选中状态2 : Properties.Resources.选中;
@@ -1339,7 +1339,7 @@ namespace InstallTools
             pbRunPelroTraS.Image = isRunPelroTraS ? Properties.Resources.选中状态2 : Properties.Resources.选中;
         }
 
-        private void pbInstall_MouseEnter(object sender, EventArgs e)
+        private void btnInstall_MouseEnter(object sender, EventArgs e)
         {
             // While the agreement is unticked, the hover handlers leave the image set in
             // lblReadProtocol_Click.
@@ -1347,18 +1347,18 @@ namespace InstallTools
             btnInstall.BackgroundImage = Properties.Resources.ButtonHover;
         }
 
-        private void pbInstall_MouseLeave(object sender, EventArgs e)
+        private void btnInstall_MouseLeave(object sender, EventArgs e)
         {
             if (!isReadProtocol) return;
             btnInstall.BackgroundImage = Properties.Resources.Button;
         }
 
-        private void pbComplete_MouseEnter(object sender, EventArgs e)
+        private void btnComplete_MouseEnter(object sender, EventArgs e)
         {
             btnComplete.BackgroundImage = Properties.Resources.ButtonHover;
         }
 
-        private void pbComplete_MouseLeave(object sender, EventArgs e)
+        private void btnComplete_MouseLeave(object sender, EventArgs e)
         {
             btnComplete.BackgroundImage = Properties.Resources.Button;
         }
@@ -1622,13 +1622,13 @@ namespace InstallTools
         /// </summary>
         private void ClearResourceFile()
         {
-            string resourceFile1 = $@"{Environment.CurrentDirectory}\ICSharpCode.SharpZipLib.dll";
-            if (File.Exists(resourceFile1))
+            string resourceFile = $@"{Environment.CurrentDirectory}\ICSharpCode.SharpZipLib.dll";
+            if (File.Exists(resourceFile))
             {
-                bool isHidden = ((File.GetAttributes(resourceFile1) & FileAttributes.Hidden) == FileAttributes.Hidden);
-                if (isHidden) File.SetAttributes(resourceFile1, FileAttributes.Normal);
+                bool isHidden = ((File.GetAttributes(resourceFile) & FileAttributes.Hidden) == FileAttributes.Hidden);
+                if (isHidden) File.SetAttributes(resourceFile, FileAttributes.Normal);
 
-                File.Delete(resourceFile1);
+                File.Delete(resourceFile);
             }
         }
 
