@@ -42,11 +42,9 @@ namespace InstallTools {
                 string _fileName = item.Substring(item.LastIndexOf("\\") + 1);
                 string destFile = string.Format("{0}\\{1}", destPath, _fileName);
                 if (Directory.Exists(item)) {
-                    string tmpPath = string.Format("{0}\\{1}", destPath, item.Substring(item.LastIndexOf("\\") + 1));
-
                     // Files copied further down need this folder to exist already.
-                    if (!Directory.Exists(tmpPath))
-                        Directory.CreateDirectory(tmpPath);
+                    if (!Directory.Exists(destFile))
+                        Directory.CreateDirectory(destFile);
                     CopyFiles(item, destFile);
                 } else {
                     File.Copy(item, destFile, true);

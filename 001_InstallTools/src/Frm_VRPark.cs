@@ -326,7 +326,7 @@ namespace InstallTools
             // first event is ignored.
             if (!cmbLanguage.Visible) return;
             // Any value other than China's name counts as English.
-            CurLanguage = (LanguageType)(((DescObjModel)cmbLanguage.SelectedItem).Obj == LanguageType.China.ToString() ? LanguageType.China : LanguageType.English);
+            CurLanguage = ((DescObjModel)cmbLanguage.SelectedItem).Obj == LanguageType.China.ToString() ? LanguageType.China : LanguageType.English;
             Text = LanguageData.GetLangText(Text, CurLanguage);
 
             // 设置安装按钮位置
@@ -721,9 +721,9 @@ namespace InstallTools
         private void SetPanelVisible(int state)
         {
             // Any state other than 0, 1 or 2 hides all three panels.
-            panelStart.Visible = state == 0 ? true : false;
-            panelProgress.Visible = state == 1 ? true : false;
-            panelEnd.Visible = state == 2 ? true : false;
+            panelStart.Visible = state == 0;
+            panelProgress.Visible = state == 1;
+            panelEnd.Visible = state == 2;
 
             switch (state)
             {
@@ -1796,8 +1796,7 @@ namespace InstallTools
                     }
 
                     // 过滤后缀
-                    string fileRealName = fileNameExt.Substring(0, fileNameExt.LastIndexOf("."));
-                    preinstallFiles.Add(fileRealName);
+                    preinstallFiles.Add(fileName);
                 }
             }
 
